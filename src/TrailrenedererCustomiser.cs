@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class TrailrenedererCustomiser : MonoBehaviour {
+
+
+
+    private TrailRenderer L_TrailRenderer;
+
+	void Start () 
+    {
+        L_TrailRenderer = this.GetComponent<TrailRenderer>();
+        // Renderer.material gives this trail its own material copy, so other renderers keep their
+        // colour.
+        L_TrailRenderer.material.SetColor("_SpecColor", Color.blue);
+	}
+    public void G_changeRandomColor()
+    {
+    }
+}
