@@ -9,7 +9,7 @@ public class SplashManager : MonoBehaviour {
     [SerializeField]
     private GameObject splashprefab;
 
-    private List<Splash> Splashes;
+    private List<SplashObject> Splashes;
 
     [SerializeField]
     private GameObject[] FreezeSplashes;
@@ -18,7 +18,7 @@ public class SplashManager : MonoBehaviour {
 
     void Start () 
     {
-        Splashes = new List<Splash> ();
+        Splashes = new List<SplashObject> ();
         L_FreezeSplashClass = new List<SplashObject> ();
         // Both lists must exist before these calls fill them.
         createNdPush();
@@ -45,8 +45,8 @@ public class SplashManager : MonoBehaviour {
             {
                 Debug.LogError("error");
             }
-            go.AddComponent<Splash> ();
-            Splash Splsh= go.GetComponent<Splash>();
+            go.AddComponent<SplashObject> ();
+            SplashObject Splsh= go.GetComponent<SplashObject>();
             Splashes.Add(Splsh);
             go.transform.SetParent(splashprefab.transform);
         }
@@ -61,7 +61,7 @@ public class SplashManager : MonoBehaviour {
         {
             if(!Splashes[i].active)
             {
-                Splashes[i].G_Splash(go);
+                Splashes[i].G_fade(go);
                 break;
             }
         }
