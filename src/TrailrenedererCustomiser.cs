@@ -15,5 +15,6 @@ public class TrailrenedererCustomiser : MonoBehaviour {
 	}
     public void G_changeRandomColor()
     {
+        L_TrailRenderer.material.SetColor("_SpecColor", new Color(Random.value, Random.value, Random.value));
     }
 }
