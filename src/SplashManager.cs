@@ -48,7 +48,7 @@ public class SplashManager : MonoBehaviour {
             go.AddComponent<SplashObject> ();
             SplashObject Splsh= go.GetComponent<SplashObject>();
             Splashes.Add(Splsh);
-            go.transform.SetParent(splashprefab.transform);
+            go.transform.SetParent(gameObject.transform);
         }
     }
 
