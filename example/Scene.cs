@@ -13,7 +13,7 @@ public class Scene {
         flash.AddComponent<Renderer>();
         flash.AddComponent<SplashObject>();
         trail.AddComponent<TrailRenderer>();
-        trail.AddComponent<TrailrenedererCustomiser>();
+        trail.AddComponent<TrailRendererCustomiser>();
         target.transform.position = new Vector3(3, 4, 0);
         Field("size").SetValue(manager, 1);
         Field("splashprefab").SetValue(manager, new GameObject());

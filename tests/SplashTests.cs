@@ -35,7 +35,7 @@ public class SplashTests {
         var scene = new Scene();
         var material = scene.trail.GetComponent<TrailRenderer>().material;
         Assert.Equal(Color.blue, material.colors["_SpecColor"]);
-        scene.trail.GetComponent<TrailrenedererCustomiser>().G_changeRandomColor();
+        scene.trail.GetComponent<TrailRendererCustomiser>().G_changeRandomColor();
         Assert.NotEqual(Color.blue, material.colors["_SpecColor"]);
     }
 }

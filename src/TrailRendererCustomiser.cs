@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class TrailrenedererCustomiser : MonoBehaviour {
+public class TrailRendererCustomiser : MonoBehaviour {
 
 
 
