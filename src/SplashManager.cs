@@ -40,14 +40,13 @@ public class SplashManager : MonoBehaviour {
         for (int i = 0; i < size; i++)
         {
             // Each pooled splash starts far from the origin until it is used.
-            GameObject go = Instantiate(splashprefab, new Vector3(9800, 9800, 0), Quaternion.identity) as GameObject;
+            GameObject go = Instantiate(splashprefab, new Vector3(9800, 9800, 0), Quaternion.identity);
             if(go == null)
             {
                 Debug.LogError("error");
             }
             go.AddComponent<SplashObject> ();
-            SplashObject Splsh= go.GetComponent<SplashObject>();
-            Splashes.Add(Splsh);
+            Splashes.Add(go.GetComponent<SplashObject>());
             go.transform.SetParent(gameObject.transform);
         }
     }
