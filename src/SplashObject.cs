@@ -17,7 +17,7 @@ public class SplashObject : MonoBehaviour {
             active = true;
             this.gameObject.SetActive(true);
             LeanTween.move(this.gameObject, new Vector3(go.transform.position.x, go.transform.position.y, 2.72f), 0.01f);
-            LeanTween.scale(this.gameObject, new Vector3(1, 1, 1), 0.5f);
+            LeanTween.scale(this.gameObject, Vector3.one, 0.5f);
 
             // Holds for 2 s, then fades out over 3 s before onFinished runs.
             LeanTween.alpha(this.gameObject, 0, 3).setOnComplete(onFinished).setDelay(2);
@@ -28,7 +28,7 @@ public class SplashObject : MonoBehaviour {
 
     void onFinished()
     {
-        LeanTween.scale(this.gameObject, new Vector3(0, 0, 0), 0.01f).setOnComplete(setInactivate);
+        LeanTween.scale(this.gameObject, Vector3.zero, 0.01f).setOnComplete(setInactivate);
         // Restores full alpha so the next use starts visible.
         LeanTween.alpha(this.gameObject, 1, 0.02f);
     }

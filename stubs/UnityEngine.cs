@@ -8,7 +8,7 @@ namespace UnityEngine;
 
 public class SerializeField : Attribute { }
 public struct Quaternion { public static Quaternion identity => default; }
-public record struct Vector3(float x, float y, float z);
+public record struct Vector3(float x, float y, float z) { public static readonly Vector3 zero, one = new(1, 1, 1); }
 public record struct Color(float r, float g, float b, float a = 1) { public static Color blue => new(0, 0, 1); }
 public static class Random { public static float value => System.Random.Shared.NextSingle(); }
 public static class Time { public static float deltaTime; }
@@ -19,7 +19,7 @@ public class Object {
 }
 
 public class Transform {
-    public Vector3 position, localScale = new(1, 1, 1);
+    public Vector3 position, localScale = Vector3.one;
     public void SetParent(Transform parent) { }
 }
 
